@@ -494,6 +494,36 @@ namespace VIDEOEDITLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+
+        /// <summary>
+        /// Raised when a save or playback is complete
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVideoEditEvents_CompleteEventHandler Complete;
+
+        /// <summary>
+        /// Raised with the current position and the total duration while saving
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVideoEditEvents_ProcessingEventHandler Processing;
+
+        /// <summary>
+        /// Raised with the current position while playing
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVideoEditEvents_OnPlayingEventHandler OnPlaying;
+
+        /// <summary>
+        /// Raised when the video window is clicked
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVideoEditEvents_ClickEventHandler Click;
+
+        /// <summary>
+        /// Raised when the video window is double-clicked
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVideoEditEvents_DblClickEventHandler DblClick;
     }
 
     /// <summary>WindowsMediaProfile</summary>

@@ -1,0 +1,17 @@
+namespace VIDEOEDITLib {
+    /// <summary>
+    /// Font weights taken by SubTitleSetFont; the values are the standard Win32 ones.
+    /// </summary>
+    public enum MYFONTWEIGHT {
+        FW_DONTCARE = 0,
+        FW_THIN = 100,
+        FW_EXTRALIGHT = 200,
+        FW_LIGHT = 300,
+        FW_NORMAL = 400,
+        FW_MEDIUM = 500,
+        FW_SEMIBOLD = 600,
+        FW_BOLD = 700,
+        FW_EXTRABOLD = 800,
+        FW_HEAVY = 900,
+    }
+}
