@@ -537,9 +537,11 @@ namespace VIDEOEDITLib.Stubs {
         // Control set-up
 
         public void InitControl() {
-            foreach (System.Collections.IDictionary d in new System.Collections.IDictionary[] { videoTracks, audioTracks, overlayStyle, subTitleStyle, settings }) {
-                d.Clear();
-            }
+            videoTracks.Clear();
+            audioTracks.Clear();
+            overlayStyle.Clear();
+            subTitleStyle.Clear();
+            settings.Clear();
             effects.Clear();
             overlays.Clear();
             subTitles.Clear();
