@@ -290,7 +290,7 @@ namespace VIDEOEDITLib {
         /// </summary>
         [DispIdAttribute(108)]
         [PreserveSigAttribute()]
-        bool AddKeyTransparentEffect(short iVideoTrack, double iStartTime, double iStopTime, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_COLOR")] uint clrTranColor);
+        bool AddKeyTransparentEffect(short iVideoTrack, double iStartTime, double iStopTime, [ComAliasNameAttribute("stdole.OLE_COLOR")] uint clrTranColor);
 
         /// <summary>
         /// Call the First method once for a track before adding further clips with the Next method
