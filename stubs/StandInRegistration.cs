@@ -1,4 +1,4 @@
-// Stand-in part: registers the stand-ins of the video editing control with COM activation, as
+// Stand-in: registers the stand-ins of the video editing control with COM activation, as
 // installing the native control would. The host calls Register once before `new VideoEditClass()`.
 namespace VIDEOEDITLib.Stubs {
     using System;
