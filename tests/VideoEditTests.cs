@@ -29,7 +29,7 @@ namespace VIDEOEDITLib.Tests {
             Directory.Delete(dir, true);
         }
 
-        private string P(string name) {
+        private string Temp(string name) {
             return Path.Combine(dir, name);
         }
 
@@ -66,17 +66,17 @@ namespace VIDEOEDITLib.Tests {
             editor.AddVideo(avi, 0, 2, 0);
             editor.AddAudio(wav, 0, 3);
 
-            Assert.True(editor.Save(P("out.avi")));
-            Assert.Equal(3.0, editor.GetFileDuration(P("out.avi")), 6);
-            Assert.Equal(160, editor.GetFileWidth(P("out.avi")));
+            Assert.True(editor.Save(Temp("out.avi")));
+            Assert.Equal(3.0, editor.GetFileDuration(Temp("out.avi")), 6);
+            Assert.Equal(160, editor.GetFileWidth(Temp("out.avi")));
             Assert.Equal(new[] { 1 / 3.0, 2 / 3.0, 1 }, progress);
             Assert.Equal(1, completed);
-            Assert.True(editor.Save2Wave(P("out.wav"), 2, 8000, 16));
-            Assert.True(editor.Save2MP3(P("out.mp3"), 22050, 128));
-            Assert.True(editor.Save2WMA(P("out.wma")));
-            Assert.True(editor.GetAudioStream(P("out.audio")));
+            Assert.True(editor.Save2Wave(Temp("out.wav"), 2, 8000, 16));
+            Assert.True(editor.Save2MP3(Temp("out.mp3"), 22050, 128));
+            Assert.True(editor.Save2WMA(Temp("out.wma")));
+            Assert.True(editor.GetAudioStream(Temp("out.audio")));
             foreach (string output in new[] { "out.wav", "out.mp3", "out.wma", "out.audio" }) {
-                Assert.Equal(3.0, editor.GetFileDuration(P(output)), 6);
+                Assert.Equal(3.0, editor.GetFileDuration(Temp(output)), 6);
             }
             Assert.Equal(5, completed);
         }
@@ -88,8 +88,8 @@ namespace VIDEOEDITLib.Tests {
             editor.Complete += () => completed++;
             editor.AddAudio(wav, 0, 3);
 
-            Assert.False(editor.Save2Wave(P("out.wav"), 1, 8000, 16));
-            Assert.False(File.Exists(P("out.wav")));
+            Assert.False(editor.Save2Wave(Temp("out.wav"), 1, 8000, 16));
+            Assert.False(File.Exists(Temp("out.wav")));
             Assert.Equal(0, completed);
         }
 
@@ -127,7 +127,7 @@ namespace VIDEOEDITLib.Tests {
         [Fact]
         public void ProbeMediaFiles() {
             Assert.True(editor.IsFileExisting(avi));
-            Assert.False(editor.IsFileExisting(P("none.avi")));
+            Assert.False(editor.IsFileExisting(Temp("none.avi")));
             Assert.Equal(2.0, editor.GetFileDuration(avi), 6);
             Assert.Equal(3.0, editor.GetFileDuration(wav), 6);
             Assert.Equal(160, editor.GetFileWidth(avi));
@@ -137,11 +137,11 @@ namespace VIDEOEDITLib.Tests {
 
         [Fact]
         public void GrabFrames() {
-            Assert.True(editor.GetFrame(avi, 1, P("frame.bmp"), 0));
-            Assert.Equal(54 + 480 * 120, new FileInfo(P("frame.bmp")).Length);
-            Assert.True(editor.GetFrameBySize(avi, 1, P("small.bmp"), 10, 10, 0));
-            Assert.Equal(54 + 32 * 10, new FileInfo(P("small.bmp")).Length);
-            Assert.False(editor.GetFrame(avi, 3, P("late.bmp"), 0));
+            Assert.True(editor.GetFrame(avi, 1, Temp("frame.bmp"), 0));
+            Assert.Equal(54 + 480 * 120, new FileInfo(Temp("frame.bmp")).Length);
+            Assert.True(editor.GetFrameBySize(avi, 1, Temp("small.bmp"), 10, 10, 0));
+            Assert.Equal(54 + 32 * 10, new FileInfo(Temp("small.bmp")).Length);
+            Assert.False(editor.GetFrame(avi, 3, Temp("late.bmp"), 0));
             Assert.NotEqual(0, editor.GetFrame2HBitmap(avi, 1));
             Assert.NotEqual(0, editor.GetFrameBySize2HBitmap(avi, 1, 10, 10));
 
@@ -165,8 +165,8 @@ namespace VIDEOEDITLib.Tests {
             editor.OverlaySetTextBgColor(0, 0, 0, 128);
             Assert.True(editor.OverlayAddText("title", 10, 10, 0, 2, true));
             Assert.False(editor.OverlayAddText("title", 10, 10, 2, 2, true));
-            editor.GetFrame(avi, 0, P("logo.bmp"), 0);
-            Assert.True(editor.OverlayAddImage(P("logo.bmp"), 0, 0, 0, 0, 0, 0, 2, false));
+            editor.GetFrame(avi, 0, Temp("logo.bmp"), 0);
+            Assert.True(editor.OverlayAddImage(Temp("logo.bmp"), 0, 0, 0, 0, 0, 0, 2, false));
             editor.OverlayDelAll();
         }
 
@@ -179,21 +179,21 @@ namespace VIDEOEDITLib.Tests {
             editor.SubTitleSetBg(true);
             editor.SubTitleSetShadow(true);
             editor.SubTitleSetShadowColor(0, 0, 0, 255);
-            File.WriteAllText(P("cues.srt"), "1\r\n00:00:01,000 --> 00:00:02,500\r\nHello\r\n\r\n");
-            File.WriteAllText(P("empty.srt"), "");
-            Assert.True(editor.SubTitleLoadFile(P("cues.srt")));
-            Assert.False(editor.SubTitleLoadFile(P("empty.srt")));
+            File.WriteAllText(Temp("cues.srt"), "1\r\n00:00:01,000 --> 00:00:02,500\r\nHello\r\n\r\n");
+            File.WriteAllText(Temp("empty.srt"), "");
+            Assert.True(editor.SubTitleLoadFile(Temp("cues.srt")));
+            Assert.False(editor.SubTitleLoadFile(Temp("empty.srt")));
         }
 
         [Fact]
         public void SrtMaker() {
             editor.SRTMakerAddSubTitle(1, 2.5, "Hello");
             editor.SRTMakerAddSubTitle(3661.25, 3662, "Bye");
-            editor.SRTMakerSave(P("made.srt"));
-            Assert.Equal("1\r\n00:00:01,000 --> 00:00:02,500\r\nHello\r\n\r\n2\r\n01:01:01,250 --> 01:01:02,000\r\nBye\r\n\r\n", File.ReadAllText(P("made.srt")));
+            editor.SRTMakerSave(Temp("made.srt"));
+            Assert.Equal("1\r\n00:00:01,000 --> 00:00:02,500\r\nHello\r\n\r\n2\r\n01:01:01,250 --> 01:01:02,000\r\nBye\r\n\r\n", File.ReadAllText(Temp("made.srt")));
             editor.SRTMakerClear();
-            editor.SRTMakerSave(P("made.srt"));
-            Assert.Equal("", File.ReadAllText(P("made.srt")));
+            editor.SRTMakerSave(Temp("made.srt"));
+            Assert.Equal("", File.ReadAllText(Temp("made.srt")));
         }
 
         [Fact]
@@ -239,7 +239,7 @@ namespace VIDEOEDITLib.Tests {
             Assert.True(coclass.AddAudio(wav, 0, 3));
             Assert.Equal(3.0, coclass.GetTotalDuration(), 6);
             Assert.Equal(120, coclass.GetFileHeight(avi));
-            Assert.False(coclass.IsFileExisting(P("none.avi")));
+            Assert.False(coclass.IsFileExisting(Temp("none.avi")));
             WMVProfiles profiles = new WMVProfiles();
             Assert.Equal(new WMVProfilesClass().FindWMVProfileName(1), profiles.FindWMVProfileName(1));
             Assert.Equal(1, profiles.FindWMVProfile(profiles.FindWMVProfileName(1)));
